@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using Brimeto.DataIntegrity.Read;
+
+namespace App.Navigation
+{
+	internal class IntegrityVerifier
+	{
+		public const string CertificateSignature = "TRIMCERT";
+
+		public const int SupportedCertificateVersion = 100;
+
+		private readonly HashAlgorithmType hashAlgorithmType;
+
+		private readonly CertReader certReader;
+
+		public IntegrityVerifier(HashAlgorithmType algorithmType)
+		{
+			certReader = new CertReader(this);
+			hashAlgorithmType = algorithmType;
+		}
+
+		public IntegrityVerifier()
+		{
+			certReader = new CertReader(this);
+			hashAlgorithmType = HashAlgorithmType.MD5;
+		}
+
+		public void VerifyCertificate(Stream dataStream, Stream certificateStream)
+		{
+			if (dataStream == null || !dataStream.CanRead)
+			{
+				throw new ArgumentException(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 61614), StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 62784));
+			}
+			if (certificateStream == null || !certificateStream.CanRead || !certificateStream.CanSeek)
+			{
+				throw new ArgumentException(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 61557), StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 61381));
+			}
+			certReader.VerifyCertificate(dataStream, certificateStream);
+		}
+
+		public int GetHashSize()
+		{
+			int result;
+			switch (hashAlgorithmType)
+			{
+			case HashAlgorithmType.MD5:
+				result = MD5.Create().HashSize / 8;
+				break;
+			default:
+				throw new ArgumentOutOfRangeException(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 58396), hashAlgorithmType, null);
+			}
+			return result;
+		}
+
+		private HashAlgorithm CreateHashAlgorithm()
+		{
+			HashAlgorithm result;
+			switch (hashAlgorithmType)
+			{
+			case HashAlgorithmType.MD5:
+				result = MD5.Create();
+				break;
+			default:
+				throw new InvalidOperationException(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 58080));
+			}
+			return result;
+		}
+
+		protected internal byte[] ComputeHash(Stream stream)
+		{
+			using HashAlgorithm hashAlgorithm = CreateHashAlgorithm();
+			return hashAlgorithm.ComputeHash(stream);
+		}
+	}
+}

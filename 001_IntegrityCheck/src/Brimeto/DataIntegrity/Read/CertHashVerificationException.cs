@@ -1,0 +1,9 @@
+namespace Brimeto.DataIntegrity.Read;
+
+public class CertHashVerificationException : VerificationException
+{
+	public CertHashVerificationException(int errorCode, string message)
+		: base(errorCode, message)
+	{
+	}
+}

@@ -1,0 +1,52 @@
+using System.Globalization;
+using App.Navigation;
+using IntegrityCheck.Views;
+
+namespace IntegrityCheck;
+
+public partial class App : Application
+{
+	private const string LanguagePreferenceKey = "AppLanguage";
+
+	public App()
+	{
+		InitializeComponent();
+		ApplyLanguage();
+		bool flag = !Microsoft.Maui.Storage.Preferences.Get(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 61961), defaultValue: true);
+		if (flag)
+		{
+			base.MainPage = new AppShell();
+			_ = Microsoft.Maui.Controls.Shell.Current.GoToAsync(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 59507));
+		}
+		else
+		{
+			base.MainPage = new AppShell();
+			ShowEula();
+		}
+	}
+
+	private async void ShowEula()
+	{
+		await base.MainPage.Navigation.PushModalAsync(new EulaPage());
+	}
+
+	protected override Window CreateWindow(IActivationState activationState)
+	{
+		Window window = base.CreateWindow(activationState);
+		bool flag = Microsoft.Maui.Devices.DeviceInfo.Platform == Microsoft.Maui.Devices.DevicePlatform.WinUI;
+		if (flag)
+		{
+			window.Width = 360.0;
+			window.Height = 480.0;
+		}
+		return window;
+	}
+
+	private void ApplyLanguage()
+	{
+		string text = Microsoft.Maui.Storage.Preferences.Get(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 58741), StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 61378));
+		CultureInfo cultureInfo = new CultureInfo(text);
+		Thread.CurrentThread.CurrentCulture = cultureInfo;
+		Thread.CurrentThread.CurrentUICulture = cultureInfo;
+	}
+}

@@ -1,0 +1,120 @@
+using IntegrityCheck.Models;
+using CommunityToolkit.Maui.Storage;
+using Microsoft.Maui.Storage;
+using Brimeto.Modus.Components;
+
+namespace IntegrityCheck.Views;
+
+public partial class MainPage : ContentPage
+{
+    private readonly MainPageModel MainPageModel;
+
+    private FilePickerFileType MyFileTypes = new FilePickerFileType(
+        new Dictionary<DevicePlatform, IEnumerable<string>>
+        {
+            { DevicePlatform.WinUI, new[] { ".p7b", ".cert" } }
+        });
+
+    public MainPage()
+    {
+        InitializeComponent();
+        MainPageModel = new MainPageModel();
+        BindingContext = MainPageModel;
+    }
+
+    private async void OnVerifyClicked(object sender, EventArgs e)
+    {
+        var filepath = GetCertificateFilePath(MainPageModel.FilePath);
+
+        if (string.IsNullOrEmpty(filepath) || string.IsNullOrEmpty(MainPageModel.FilePath))
+        {
+            TMModal modal = new TMModal(IntegrityCheck.Resources.Strings.AppResources.TheCertificateIsNotAvailable, null, null, false)
+            {
+                Message = IntegrityCheck.Resources.Strings.AppResources.HeadingText
+            };
+            modal.AddPrimaryAction("OK", () => { });
+            modal.Show(false);
+            return;
+        }
+
+        (bool result, int? returnvalue) = MainPageModel.VerifyFile(filepath);
+
+        string statusMessage = returnvalue.HasValue ? returnvalue.Value.ToString() : string.Empty;
+
+        await Shell.Current.GoToAsync($"IntegrityCheckTabs/IntegrityCheck?showverificationresult={result}&result={statusMessage}");
+    }
+
+    public string GetCertificateFilePath(string fullFilePath)
+    {
+        if (string.IsNullOrEmpty(fullFilePath))
+        {
+            return null;
+        }
+
+        string folderPath = Path.GetDirectoryName(fullFilePath);
+
+        string fileName = Path.GetFileName(fullFilePath);
+
+        // Extract the file name without extension
+        string nameWithoutExtension = Path.GetFileNameWithoutExtension(fileName);
+
+        if (fileName.EndsWith(".p7b", StringComparison.OrdinalIgnoreCase))
+        {
+            string prototypeFileName = Path.Combine(folderPath, nameWithoutExtension + ".cert");
+
+            return File.Exists(prototypeFileName) ? prototypeFileName : null;
+        }
+
+        if (fileName.EndsWith(".cert", StringComparison.OrdinalIgnoreCase))
+        {
+            string prototypeFileName = Path.Combine(folderPath, nameWithoutExtension + ".p7b");
+
+            return File.Exists(prototypeFileName) ? prototypeFileName : null;
+        }
+
+        return null;
+    }
+
+    public async Task<FileResult> PickAndShow(PickOptions options)
+    {
+        FileResult result = null;
+        result = await FilePicker.Default.PickAsync(options);
+
+        return result;
+    }
+
+    private async void PickAndShow(object sender, EventArgs e)
+    {
+        var options = new PickOptions();
+        options.FileTypes = MyFileTypes;
+
+        FileResult result = await PickAndShow(options);
+
+        if (result == null)
+            return;
+
+        if (!(result.FileName.EndsWith(".cert", StringComparison.OrdinalIgnoreCase) || result.FileName.EndsWith(".p7b", StringComparison.OrdinalIgnoreCase)))
+        {
+            TMModal modal = new TMModal(IntegrityCheck.Resources.Strings.AppResources.TheCertificateIsNotValid, null, null, false)
+            {
+                Message = IntegrityCheck.Resources.Strings.AppResources.NoteText
+            };
+            modal.AddPrimaryAction("OK", () => { });
+            modal.Show(false);
+
+            return;
+        }
+
+        MainPageModel.FilePath = result.FullPath;
+    }
+
+    private void OnHelpClicked(object sender, EventArgs e)
+    {
+        TMModal modal = new TMModal(IntegrityCheck.Resources.Strings.AppResources.HelpCertificate, null, null, false)
+        {
+            Message = IntegrityCheck.Resources.Strings.AppResources.PromptText
+        };
+        modal.AddPrimaryAction("OK", () => { });
+        modal.Show(false);
+    }
+}

@@ -1,0 +1,12 @@
+using Microsoft.Maui.Controls;
+
+namespace Brimeto.Modus.Components.Controls.Messages;
+
+public partial class MessageViewStyles : ResourceDictionary
+{
+    public MessageViewStyles()
+    {
+        // Loads the Primary and Secondary styles; without it neither key exists.
+        InitializeComponent();
+    }
+}

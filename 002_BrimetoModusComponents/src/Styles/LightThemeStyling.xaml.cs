@@ -1,0 +1,16 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+
+namespace Brimeto.Modus.Components.Styles
+{
+    [XamlFilePath("Styles\\LightThemeStyling.xaml")]
+    public partial class LightThemeStyling : ResourceDictionary
+    {
+        public LightThemeStyling()
+        {
+            // Loads the resources declared in the paired XAML file; without this call the
+            // dictionary stays empty.
+            InitializeComponent();
+        }
+    }
+}
