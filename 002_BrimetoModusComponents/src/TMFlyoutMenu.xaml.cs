@@ -15,7 +15,6 @@ public class TMFlyoutMenuItem
     public Type TargetType { get; set; }
 }
 
-[XamlFilePath("Controls\\TMTopNavbar\\TMFlyoutMenu.xaml")]
 public partial class TMFlyoutMenu : ContentPage
 {
     /// <summary>

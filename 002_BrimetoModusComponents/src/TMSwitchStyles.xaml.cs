@@ -9,7 +9,6 @@ using Microsoft.Maui.Graphics;
 
 namespace Brimeto.Modus.Components;
 
-[XamlFilePath("Controls\\TMSwitch\\TMSwitchStyles.xaml")]
 public partial class TMSwitchStyles : ResourceDictionary
 {
     public TMSwitchStyles()

@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls.Xaml;
 
 namespace Brimeto.Modus.Components.Styles
 {
-    [XamlFilePath("Styles\\LightThemeStyling.xaml")]
     public partial class LightThemeStyling : ResourceDictionary
     {
         public LightThemeStyling()
