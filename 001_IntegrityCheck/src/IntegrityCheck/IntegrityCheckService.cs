@@ -54,7 +54,7 @@ namespace IntegrityCheck
 
         private static bool SameDirectory(DirectoryInfo dir1, DirectoryInfo dir2)
         {            
-            return 0 == String.Compare(dir1.FullName.TrimEnd('\\'), dir2.FullName.TrimEnd('\\'), StringComparison.InvariantCultureIgnoreCase);
+            return 0 == String.Compare(dir1.FullName.TrimEnd(Path.DirectorySeparatorChar), dir2.FullName.TrimEnd(Path.DirectorySeparatorChar), StringComparison.InvariantCultureIgnoreCase);
         }
 
         private static string GetRelativePath(FileInfo file, DirectoryInfo rootDir)
@@ -69,7 +69,7 @@ namespace IntegrityCheck
 
         private static string GetRootPathWithBackSlash(DirectoryInfo rootDir)
         {
-            return rootDir.FullName.EndsWith("\\") ? rootDir.FullName : rootDir.FullName + "\\";
+            return rootDir.FullName.EndsWith(Path.DirectorySeparatorChar) ? rootDir.FullName : rootDir.FullName + Path.DirectorySeparatorChar;
         }
 
                 

@@ -37,7 +37,7 @@ internal class MainPageModel : INotifyPropertyChanged
       {
          using var signedFile = File.OpenRead(FilePath);
          using var cacheFile = File.OpenRead(cacheFilePath);
-         verifier.Verify(signedFile, cacheFile);
+         verifier.VerifyCertificate(signedFile, cacheFile);
          return (pass: true, null);
       }
       catch (ArgumentException argumentException)

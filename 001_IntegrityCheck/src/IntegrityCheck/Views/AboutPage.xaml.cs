@@ -14,6 +14,6 @@ public partial class AboutPage : ContentPage
     
 async void OnLicensesClicked(object sender, EventArgs e)
     {
-        await Shell.Current.GoToAsync("licenses");
+        await Shell.Current.GoToAsync(nameof(LicensePage));
     }
 }

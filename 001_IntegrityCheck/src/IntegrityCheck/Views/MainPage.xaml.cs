@@ -1,5 +1,4 @@
 using IntegrityCheck.Models;
-using CommunityToolkit.Maui.Storage;
 using Microsoft.Maui.Storage;
 using Brimeto.Modus.Components;
 
@@ -41,7 +40,7 @@ public partial class MainPage : ContentPage
 
         string statusMessage = returnvalue.HasValue ? returnvalue.Value.ToString() : string.Empty;
 
-        await Shell.Current.GoToAsync($"IntegrityCheckTabs/IntegrityCheck?showverificationresult={result}&result={statusMessage}");
+        await Shell.Current.GoToAsync($"{nameof(ResultsPage)}?pass={result}&error={statusMessage}");
     }
 
     public string GetCertificateFilePath(string fullFilePath)

@@ -69,7 +69,7 @@ namespace Brimeto.DataIntegrity.Read
         internal bool VerifyContentHash(Stream certStream, BinaryReader cert)
         {
             bool result = false;
-            int hashLength = this.certInterface.GetCertVersion();
+            int hashLength = this.certInterface.GetHashSize();
             long originalfilesize;
             byte[] buffer;
             int bytesRead;
@@ -89,7 +89,7 @@ namespace Brimeto.DataIntegrity.Read
 
             using (MemoryStream memStream = new MemoryStream(buffer))
             {
-                byte[] computedHash = this.certInterface.ReturnCCHash(memStream);
+                byte[] computedHash = this.certInterface.ComputeHash(memStream);
                 result = CheckProductCombination(storedHash, computedHash);
             }
 
@@ -146,7 +146,7 @@ namespace Brimeto.DataIntegrity.Read
         internal bool VerifyOriginalFile(Stream originalFileStream, Stream certificateFileStream, BinaryReader certREader)
         {
             byte[] signatureBytes = this.ReadSignatureBlock(certificateFileStream, certREader);
-            byte[] ccHashByteRecord = this.certInterface.ReturnCCHash(originalFileStream);
+            byte[] ccHashByteRecord = this.certInterface.ComputeHash(originalFileStream);
             bool result = CheckProductCombination(ccHashByteRecord, signatureBytes);
             return result;
         }
@@ -157,7 +157,7 @@ namespace Brimeto.DataIntegrity.Read
 
             try
             {
-                int count = this.certInterface.GetCertVersion();
+                int count = this.certInterface.GetHashSize();
                 int dataStart = (int)stream.Position;
                 int dataLength = (int)stream.Length - dataStart - count;
                 int contentLength = dataLength * 2 / 3;

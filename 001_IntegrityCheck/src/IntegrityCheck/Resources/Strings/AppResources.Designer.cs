@@ -1,5 +1,5 @@
 namespace IntegrityCheck.Resources.Strings {
-    using App.Navigation;
+    using global::App.Navigation;
     
     
     /// <summary>
@@ -164,6 +164,24 @@ namespace IntegrityCheck.Resources.Strings {
         internal static string VerifyButton {
             get {
                 return ResourceManager.GetString(StringLookup.Get("", 59159), resourceCulture);
+            }
+        }
+        
+        internal static string TheCertificateIsNotAvailable {
+            get {
+                return ResourceManager.GetString("TheCertificateIsNotAvailable", resourceCulture);
+            }
+        }
+        
+        internal static string TheCertificateIsNotValid {
+            get {
+                return ResourceManager.GetString("TheCertificateIsNotValid", resourceCulture);
+            }
+        }
+        
+        internal static string HelpCertificate {
+            get {
+                return ResourceManager.GetString("HelpCertificate", resourceCulture);
             }
         }
     }
