@@ -7,9 +7,9 @@ namespace IntegrityCheck.Tests;
 /// <summary>The app as the stand-in platform host runs it, driven by the lines a user types.</summary>
 public class AppFlowTests
 {
-    private static AppHost Start()
+    private static AppHost Start(string? preferencesPath = null)
     {
-        var host = new AppHost(Path.Combine(Certificates.NewFolder(), "preferences.json"));
+        var host = new AppHost(preferencesPath ?? Path.Combine(Certificates.NewFolder(), "preferences.json"));
         host.Start();
         return host;
     }
@@ -25,13 +25,16 @@ public class AppFlowTests
     [Fact]
     public void EulaThenVerifyShowsPassOrFailWithTheErrorCode()
     {
-        var host = Start();
+        string preferences = Path.Combine(Certificates.NewFolder(), "preferences.json");
+        var host = Start(preferences);
         Assert.IsType<EulaPage>(host.TopPage);
         Assert.False(((Button)host.Find("AcceptButton")).IsEnabled);
         host.Execute("scroll EulaScroll");
         Assert.True(((Button)host.Find("AcceptButton")).IsEnabled);
+        host.Execute("check AlwaysShowCheckBox");
         host.Execute("tap AcceptButton");
         Assert.IsType<MainPage>(host.TopPage);
+        Assert.Contains(":\"False\"", File.ReadAllText(preferences));
 
         string folder = Certificates.NewFolder();
         host.Execute("pick " + Certificates.Write(folder, "good", "data"u8.ToArray()));
@@ -80,5 +83,15 @@ public class AppFlowTests
         Assert.Equal(licenses.ReadToEnd(), ((Label)host.Find("LicenseLabel")).Text);
         host.Execute("tap AcceptButton");
         Assert.IsType<AboutPage>(host.TopPage);
+        host.Execute("tap HomeImage");
+        Assert.IsType<MainPage>(host.TopPage);
+    }
+
+    [Fact]
+    public void EulaExitQuitsTheApp()
+    {
+        var host = Start();
+        host.Execute("tap ExitButton");
+        Assert.True(host.HasQuit);
     }
 }
