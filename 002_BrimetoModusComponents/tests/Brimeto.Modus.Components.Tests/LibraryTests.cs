@@ -76,11 +76,11 @@ public class LibraryTests
     {
         ModusApp.Start(requested);
         var merged = Application.Current!.Resources.MergedDictionaries;
-        Assert.Contains(merged, d => d.GetType() == themeType);
+        var theme = Assert.Single(merged, d => d.GetType() == themeType);
         Assert.Equal(requested == AppTheme.Light, merged.Any(d => d is LightThemeColors));
         var button = new TMButton { Style = (Style)new TMButtonStyles()["PrimaryFill"] };
         Application.Current.Windows[0].Page = new ContentPage { Content = button };
-        Assert.Equal(Activator.CreateInstance(themeType) is ResourceDictionary theme ? theme["PrimaryFillButtonTextColor"] : null, button.TextColor);
+        Assert.Equal(theme["PrimaryFillButtonTextColor"], button.TextColor);
     }
 
     [Fact]
