@@ -16,7 +16,7 @@ public static class MauiProgram
                 .ConfigureFonts(fonts =>
                 {
                     fonts.AddFont("PartnerSansBrimeto-Regular.otf", "PartnerSansBrimeto-Regular");
-                    fonts.AddFont("PartnerSansBrimeto-Regular.otf", "PartnerSansBrimeto-Bold");
+                    fonts.AddFont("PartnerSansBrimeto-Bold.otf", "PartnerSansBrimeto-Bold");
                 })
                 .UseMauiCommunityToolkit();
 

@@ -95,7 +95,7 @@ namespace IntegrityCheck
 
                     if (oldFile != null)
                     {
-                        if (actualFile.Attributes("version").Any() && oldFile.Attributes("version").Any())
+                        if (actualFile.Attributes("version").Any() && oldFile.Attributes("version").Any() && actualFile.Attributes("version").First().Value != oldFile.Attributes("version").First().Value)
                         {
                             Console.WriteLine(string.Format("Verze souborů si neodpovídají. Původní: {0} Nová: {1}", oldFile.Attributes("version").First().Value, actualFile.Attributes("version").First().Value));
                         }

@@ -42,7 +42,7 @@ public class AppFlowTests
         Assert.Equal("good.p7b", ((Label)host.Find("FilenameLabel")).Text);
         host.Execute("tap VerifyButton");
         Assert.IsType<ResultsPage>(host.TopPage);
-        Assert.Contains("Image pass.svg", host.Describe());
+        Assert.Contains("Image pass.png", host.Describe());
 
         host.Execute("back");
         host.Execute("pick " + Certificates.Write(folder, "bad", "data"u8.ToArray(), certifiedData: "other"u8.ToArray()));

@@ -18,7 +18,7 @@ internal class MainPageModel : INotifyPropertyChanged
          if (_filePath != value)
          {
             _filePath = value;
-            RaisePropertyChanged("SelectedFile");
+            RaisePropertyChanged("FilePath");
             RaisePropertyChanged("Filename");
          }
       }

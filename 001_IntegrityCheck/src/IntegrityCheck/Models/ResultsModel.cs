@@ -7,7 +7,7 @@ namespace IntegrityCheck.Models;
 public class ResultsModel : INotifyPropertyChanged, IQueryAttributable
 {
    private bool _isSuccess;
-   public string ResultImageSource => ((!_isSuccess) ? "fail.png" : "pass.svg");
+   public string ResultImageSource => ((!_isSuccess) ? "fail.png" : "pass.png");
    public string ResultsText => (!_isSuccess) ? AppResources.MessageText : AppResources.DescriptionText;
    private int _errorCode;
    public int ErrorCode
