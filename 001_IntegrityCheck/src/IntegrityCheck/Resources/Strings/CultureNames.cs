@@ -3,7 +3,7 @@ namespace IntegrityCheck.Resources.Strings
     /// <summary>
     /// The culture names of the languages the app offers; AboutModel stores them and builds cultures from them.
     /// </summary>
-    internal static class BelnoVik
+    internal static class CultureNames
     {
         public const string BOMServices_LanguageSettingsText_Language_DefaultUSE = "en-US";
         public const string BOMServices_LanguageSettingsText_Language_ENGGBR = "en-GB";
