@@ -12,11 +12,11 @@ public partial class App : Application
 	{
 		InitializeComponent();
 		ApplyLanguage();
-		bool flag = !Microsoft.Maui.Storage.Preferences.Get(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 61961), defaultValue: true);
+		bool flag = !Microsoft.Maui.Storage.Preferences.Get(StringLookup.GetString("", 61961), defaultValue: true);
 		if (flag)
 		{
 			base.MainPage = new AppShell();
-			_ = Microsoft.Maui.Controls.Shell.Current.GoToAsync(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 59507));
+			_ = Microsoft.Maui.Controls.Shell.Current.GoToAsync(StringLookup.GetString("", 59507));
 		}
 		else
 		{
@@ -44,7 +44,7 @@ public partial class App : Application
 
 	private void ApplyLanguage()
 	{
-		string text = Microsoft.Maui.Storage.Preferences.Get(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 58741), StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 61378));
+		string text = Microsoft.Maui.Storage.Preferences.Get(StringLookup.GetString("", 58741), StringLookup.GetString("", 61378));
 		CultureInfo cultureInfo = new CultureInfo(text);
 		Thread.CurrentThread.CurrentCulture = cultureInfo;
 		Thread.CurrentThread.CurrentUICulture = cultureInfo;

@@ -31,11 +31,11 @@ namespace App.Navigation
 		{
 			if (dataStream == null || !dataStream.CanRead)
 			{
-				throw new ArgumentException(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 61614), StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 62784));
+				throw new ArgumentException(StringLookup.GetString("", 61614), StringLookup.GetString("", 62784));
 			}
 			if (certificateStream == null || !certificateStream.CanRead || !certificateStream.CanSeek)
 			{
-				throw new ArgumentException(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 61557), StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 61381));
+				throw new ArgumentException(StringLookup.GetString("", 61557), StringLookup.GetString("", 61381));
 			}
 			certReader.VerifyCertificate(dataStream, certificateStream);
 		}
@@ -49,7 +49,7 @@ namespace App.Navigation
 				result = MD5.Create().HashSize / 8;
 				break;
 			default:
-				throw new ArgumentOutOfRangeException(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 58396), hashAlgorithmType, null);
+				throw new ArgumentOutOfRangeException(StringLookup.GetString("", 58396), hashAlgorithmType, null);
 			}
 			return result;
 		}
@@ -63,7 +63,7 @@ namespace App.Navigation
 				result = MD5.Create();
 				break;
 			default:
-				throw new InvalidOperationException(StringLookup._61f3ed8823c04f1995d23022453748d0kd("", 58080));
+				throw new InvalidOperationException(StringLookup.GetString("", 58080));
 			}
 			return result;
 		}

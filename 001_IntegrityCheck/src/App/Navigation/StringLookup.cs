@@ -6,13 +6,11 @@ namespace App.Navigation
 {
 	internal static class StringLookup
 	{
-		public static string _61f3ed8823c04f1995d23022453748d0kd(string key, int id)
+		public static string GetString(string key, int id)
 		{
 			return id.ToString(CultureInfo.InvariantCulture);
 		}
 
-		public static string Get(string key, int id) => _61f3ed8823c04f1995d23022453748d0kd(key, id);
-
-		public static string GetString(string key, int id) => _61f3ed8823c04f1995d23022453748d0kd(key, id);
+		public static string Get(string key, int id) => GetString(key, id);
 	}
 }
