@@ -14,11 +14,11 @@ namespace Brimeto.DataIntegrity.Read
     /// </summary>
     public class CertReader
     {
-        private readonly IntegrityVerifier certInterface;
+        private readonly IntegrityVerifier verifier;
 
-        internal CertReader(IntegrityVerifier certInterface)
+        internal CertReader(IntegrityVerifier verifier)
         {
-            this.certInterface = certInterface;
+            this.verifier = verifier;
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace Brimeto.DataIntegrity.Read
         internal bool VerifyContentHash(Stream certStream, BinaryReader cert)
         {
             bool result = false;
-            int hashLength = this.certInterface.GetHashSize();
+            int hashLength = this.verifier.GetHashSize();
             long originalfilesize;
             byte[] buffer;
             int bytesRead;
@@ -89,8 +89,8 @@ namespace Brimeto.DataIntegrity.Read
 
             using (MemoryStream memStream = new MemoryStream(buffer))
             {
-                byte[] computedHash = this.certInterface.ComputeHash(memStream);
-                result = CheckProductCombination(storedHash, computedHash);
+                byte[] computedHash = this.verifier.ComputeHash(memStream);
+                result = BytesMatch(storedHash, computedHash);
             }
 
             return result;
@@ -113,7 +113,7 @@ namespace Brimeto.DataIntegrity.Read
             }
 
             int certVersion = cert.ReadInt32();
-            this.EnsureVersionSupported(certVersion, 100);
+            this.EnsureVersionSupported(certVersion, IntegrityVerifier.SupportedCertificateVersion);
 
             timeStampBytes = cert.ReadBytes(8);
             long ticks = BitConverter.ToInt64(timeStampBytes, 0);
@@ -143,12 +143,11 @@ namespace Brimeto.DataIntegrity.Read
             }
         }
 
-        internal bool VerifyOriginalFile(Stream originalFileStream, Stream certificateFileStream, BinaryReader certREader)
+        internal bool VerifyOriginalFile(Stream originalFileStream, Stream certificateFileStream, BinaryReader certReader)
         {
-            byte[] signatureBytes = this.ReadSignatureBlock(certificateFileStream, certREader);
-            byte[] ccHashByteRecord = this.certInterface.ComputeHash(originalFileStream);
-            bool result = CheckProductCombination(ccHashByteRecord, signatureBytes);
-            return result;
+            byte[] signatureBytes = this.ReadSignatureBlock(certificateFileStream, certReader);
+            byte[] fileHash = this.verifier.ComputeHash(originalFileStream);
+            return BytesMatch(fileHash, signatureBytes);
         }
 
         internal byte[] ReadSignatureBlock(Stream stream, BinaryReader certReader)
@@ -157,7 +156,7 @@ namespace Brimeto.DataIntegrity.Read
 
             try
             {
-                int count = this.certInterface.GetHashSize();
+                int count = this.verifier.GetHashSize();
                 int dataStart = (int)stream.Position;
                 int dataLength = (int)stream.Length - dataStart - count;
                 int contentLength = dataLength * 2 / 3;
@@ -197,7 +196,7 @@ namespace Brimeto.DataIntegrity.Read
             return signatureBytes;
         }
 
-        private static bool CheckProductCombination(IReadOnlyList<byte> left, IReadOnlyList<byte> right)
+        private static bool BytesMatch(IReadOnlyList<byte> left, IReadOnlyList<byte> right)
         {
             if (left == null || right == null)
             {
