@@ -59,15 +59,15 @@ namespace IntegrityCheck
 
         private static string GetRelativePath(FileInfo file, DirectoryInfo rootDir)
         {
-            return file.FullName.Replace(GetRootPathWithBackSlash(rootDir), "");
+            return file.FullName.Replace(GetRootPathWithSeparator(rootDir), "");
         }
 
         private static string GetRelativePath(DirectoryInfo dir, DirectoryInfo rootDir)
         {
-            return dir.FullName.Replace(GetRootPathWithBackSlash(rootDir), "");
+            return dir.FullName.Replace(GetRootPathWithSeparator(rootDir), "");
         }
 
-        private static string GetRootPathWithBackSlash(DirectoryInfo rootDir)
+        private static string GetRootPathWithSeparator(DirectoryInfo rootDir)
         {
             return rootDir.FullName.EndsWith(Path.DirectorySeparatorChar) ? rootDir.FullName : rootDir.FullName + Path.DirectorySeparatorChar;
         }
