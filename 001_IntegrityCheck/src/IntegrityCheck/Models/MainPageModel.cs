@@ -30,14 +30,14 @@ internal class MainPageModel : INotifyPropertyChanged
    {
       PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
    }
-   public (bool pass, int? error_code) VerifyFile(string cacheFilePath)
+   public (bool pass, int? error_code) VerifyFile(string certificateFilePath)
    {
       var verifier = new IntegrityVerifier();
       try
       {
          using var signedFile = File.OpenRead(FilePath);
-         using var cacheFile = File.OpenRead(cacheFilePath);
-         verifier.VerifyCertificate(signedFile, cacheFile);
+         using var certificateFile = File.OpenRead(certificateFilePath);
+         verifier.VerifyCertificate(signedFile, certificateFile);
          return (pass: true, null);
       }
       catch (ArgumentException argumentException)

@@ -8,7 +8,7 @@ public partial class MainPage : ContentPage
 {
     private readonly MainPageModel MainPageModel;
 
-    private FilePickerFileType MyFileTypes = new FilePickerFileType(
+    private FilePickerFileType CertificateFileTypes = new FilePickerFileType(
         new Dictionary<DevicePlatform, IEnumerable<string>>
         {
             { DevicePlatform.WinUI, new[] { ".p7b", ".cert" } }
@@ -59,16 +59,16 @@ public partial class MainPage : ContentPage
 
         if (fileName.EndsWith(".p7b", StringComparison.OrdinalIgnoreCase))
         {
-            string prototypeFileName = Path.Combine(folderPath, nameWithoutExtension + ".cert");
+            string partnerFileName = Path.Combine(folderPath, nameWithoutExtension + ".cert");
 
-            return File.Exists(prototypeFileName) ? prototypeFileName : null;
+            return File.Exists(partnerFileName) ? partnerFileName : null;
         }
 
         if (fileName.EndsWith(".cert", StringComparison.OrdinalIgnoreCase))
         {
-            string prototypeFileName = Path.Combine(folderPath, nameWithoutExtension + ".p7b");
+            string partnerFileName = Path.Combine(folderPath, nameWithoutExtension + ".p7b");
 
-            return File.Exists(prototypeFileName) ? prototypeFileName : null;
+            return File.Exists(partnerFileName) ? partnerFileName : null;
         }
 
         return null;
@@ -76,16 +76,13 @@ public partial class MainPage : ContentPage
 
     public async Task<FileResult> PickAndShow(PickOptions options)
     {
-        FileResult result = null;
-        result = await FilePicker.Default.PickAsync(options);
-
-        return result;
+        return await FilePicker.Default.PickAsync(options);
     }
 
     private async void PickAndShow(object sender, EventArgs e)
     {
         var options = new PickOptions();
-        options.FileTypes = MyFileTypes;
+        options.FileTypes = CertificateFileTypes;
 
         FileResult result = await PickAndShow(options);
 
