@@ -12,8 +12,7 @@ public partial class App : Application
 	{
 		InitializeComponent();
 		ApplyLanguage();
-		bool flag = !Microsoft.Maui.Storage.Preferences.Get(StringLookup.GetString("", 61961), defaultValue: true);
-		if (flag)
+		if (!Microsoft.Maui.Storage.Preferences.Get(StringLookup.GetString("", 61961), defaultValue: true))
 		{
 			base.MainPage = new AppShell();
 			_ = Microsoft.Maui.Controls.Shell.Current.GoToAsync(StringLookup.GetString("", 59507));
@@ -33,8 +32,7 @@ public partial class App : Application
 	protected override Window CreateWindow(IActivationState activationState)
 	{
 		Window window = base.CreateWindow(activationState);
-		bool flag = Microsoft.Maui.Devices.DeviceInfo.Platform == Microsoft.Maui.Devices.DevicePlatform.WinUI;
-		if (flag)
+		if (Microsoft.Maui.Devices.DeviceInfo.Platform == Microsoft.Maui.Devices.DevicePlatform.WinUI)
 		{
 			window.Width = 360.0;
 			window.Height = 480.0;

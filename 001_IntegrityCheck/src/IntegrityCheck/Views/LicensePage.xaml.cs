@@ -6,7 +6,7 @@ namespace IntegrityCheck.Views;
 public partial class LicensePage : ContentPage
 {
 	private readonly LicenseModel _viewModel;
-	private const string LicenseFilePath = "IntegrityCheck.Resources.licenses.txt";
+	private const string LicenseResourceName = "IntegrityCheck.Resources.licenses.txt";
 
 	public LicensePage()
 	{
@@ -20,14 +20,13 @@ public partial class LicensePage : ContentPage
     {
         var assembly = Assembly.GetExecutingAssembly();
 
-        var stream = assembly.GetManifestResourceStream("IntegrityCheck.Resources.licenses.txt");
+        using var stream = assembly.GetManifestResourceStream(LicenseResourceName);
         if (stream == null)
         {
             throw new FileNotFoundException("Embedded resource 'IntegrityCheck.Resources.licenses.txt' not found.");
         }
 
-        using var resourceStream = stream;
-        using var reader = new StreamReader(resourceStream);
+        using var reader = new StreamReader(stream);
         _viewModel.LicenseText = reader.ReadToEnd();
     }
 
